@@ -1,0 +1,3 @@
+namespace MouseMeter.Localization;
+
+public sealed record LanguageOption(string Code, string DisplayName);
